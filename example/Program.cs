@@ -25,5 +25,8 @@ class Program
         db.AddUserSitMap(ann.Id, db.FindSiteById("S1"));
         foreach (SiteEx site in db.GetUserSiteMaps(ann.Id))
             Console.WriteLine("ann may use site " + site.Code + ": " + site.Name);
+
+        foreach (Sp_GetUserLoginResult login in db.Sp_GetUserLogin(DateTime.Today, null))
+            Console.WriteLine("login report: " + login.UserName + " (" + login.Level_Name + ") at " + login.LogDateTime + " from " + login.LogIPAddress);
     }
 }
