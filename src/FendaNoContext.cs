@@ -277,9 +277,9 @@ namespace FendaNo
 
         public List<CarInfo> GetCars()
         {
-            return (from t in this.CarDetails.OrderBy(t => t.LicenseNumber)
+            return (from t in this.CarDetails
                     select new CarInfo() { LicenseNumber = t.LicenseNumber, FullLicense = t.FullLicense }
-                        ).Distinct().ToList();
+                        ).Distinct().OrderBy(t => t.LicenseNumber).ToList();
         }
 
         public List<CarType> GetCarTyps()
@@ -324,9 +324,7 @@ namespace FendaNo
             try
             {
                 var password = muser.Password;
-                string PasswordSalt = password + "|" + muser.UserName.ToLower();
-                byte[] hashSaltedPass = this.ComputeHash(PasswordSalt, "SHA256");
-                string passhash = Convert.ToBase64String(hashSaltedPass);
+                string passhash = this.ComputePasswordHash(password, this.RandomBytes(16), PasswordIterations);
                 muser.Password = passhash;
                 muser.UserName = muser.UserName.ToLower();
                 muser.C_Date = DateTime.Now;
@@ -348,9 +346,14 @@ namespace FendaNo
                 string PasswordSalt = passwordHash + "|" + username.ToLower();
                 byte[] passsalt = this.ComputeHash(PasswordSalt, "SHA256");
                 passwordHash = Convert.ToBase64String(passsalt);
-                MUser muser = MUsers.Where(m => m.UserName.ToLower() == username.ToLower() && m.Password == passwordHash).FirstOrDefault();
+                MUser muser = MUsers.Where(m => m.UserName.ToLower() == username.ToLower()).AsEnumerable()
+                    .Where(m => m.Password == passwordHash || this.IsPasswordHashOf(m.Password, password)).FirstOrDefault();
                 if (muser != null)
                 {
+                    if (muser.Password == passwordHash)
+                    {
+                        muser.Password = this.ComputePasswordHash(password, this.RandomBytes(16), PasswordIterations);
+                    }
                     this.UserLogInSessions.InsertOnSubmit(new UserLogInSession()
                     {
                         LogDateTime = DateTime.Now,
@@ -378,7 +381,7 @@ namespace FendaNo
             }
             catch
             {
-                
+                throw;
             }
         }
 
@@ -463,6 +466,31 @@ namespace FendaNo
 
         }
 
+        private const int PasswordIterations = 100000;
+
+        /// <summary>
+        /// Password hash as stored in MUser.Password: "iterations:salt:hash", PBKDF2 (SHA256)
+        /// of the password with a random salt. Older rows hold the SHA256 of "password|username".
+        /// </summary>
+        internal string ComputePasswordHash(string password, byte[] salt, int iterations)
+        {
+            byte[] hash = new System.Security.Cryptography.Rfc2898DeriveBytes(password, salt, iterations, System.Security.Cryptography.HashAlgorithmName.SHA256).GetBytes(32);
+            return iterations + ":" + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(hash);
+        }
+
+        internal bool IsPasswordHashOf(string storedHash, string password)
+        {
+            string[] parts = storedHash.Split(':');
+            return parts.Length == 3 && ComputePasswordHash(password, Convert.FromBase64String(parts[1]), int.Parse(parts[0])) == storedHash;
+        }
+
+        internal byte[] RandomBytes(int count)
+        {
+            byte[] bytes = new byte[count];
+            new System.Security.Cryptography.RNGCryptoServiceProvider().GetBytes(bytes);
+            return bytes;
+        }
+
         public bool IsValidEmailAddress(string sEmail)
         {
             if (sEmail == null)
@@ -476,7 +504,7 @@ namespace FendaNo
             if ((nFirstAT > 0) && (nLastAT == nFirstAT) &&
                 (nFirstAT < (sEmail.Length - 1)))
             {
-                return System.Text.RegularExpressions.Regex.IsMatch(sEmail, @"(\w+)@(\w+)\.(\w+)");
+                return System.Text.RegularExpressions.Regex.IsMatch(sEmail, @"^([\w.+-]*\w)@(\w+)(\.\w+)+\z");
             }
             else
             {
@@ -501,7 +529,9 @@ namespace FendaNo
             conbinText = timeNow.ToString("yyyyMMdd")+"|" +
                 timeNow.ToString("HHmmss") + "|" +
                 username + "|" +
-                sysid;
+                sysid + "|" +
+                sessionID + "|" +
+                Convert.ToBase64String(RandomBytes(16));
             var hashtxt = ComputeHash(conbinText, "MD5");
             return BitConverter.ToString(hashtxt).Replace("-","").ToLower();
         }
@@ -514,7 +544,9 @@ namespace FendaNo
             conbinText = timeNow.ToString("yyyyMMdd") + "|" +
                 timeNow.ToString("HHmmss") + "|" +
                 username + "|" +
-                sysid;
+                sysid + "|" +
+                sessionID + "|" +
+                Convert.ToBase64String(RandomBytes(16));
             var hashtxt = ComputeHash(conbinText, "MD5");
             return BitConverter.ToString(hashtxt).Replace("-", "").ToLower();
         }

@@ -19,14 +19,16 @@ public class ContextTests
     }
 
     [Fact]
-    public void TokensHashTheTimeNowAndOneMinuteAheadWithUserAndSystem()
+    public void TokensAreNewEachCallAndNotTheHashOfTimeUserAndSystem()
     {
         var db = new FendaNoContext();
         DateTime before = DateTime.Now;
         string token = db.GetToken("session", "ann", "sys1"), token2 = db.GetToken2("session", "ann", "sys1");
         DateTime after = DateTime.Now;
-        Assert.Contains(token, new[] { Md5(before, "ann", "sys1"), Md5(after, "ann", "sys1") });
-        Assert.Contains(token2, new[] { Md5(before.AddMinutes(1), "ann", "sys1"), Md5(after.AddMinutes(1), "ann", "sys1") });
+        Assert.DoesNotContain(token, new[] { Md5(before, "ann", "sys1"), Md5(after, "ann", "sys1") });
+        Assert.DoesNotContain(token2, new[] { Md5(before.AddMinutes(1), "ann", "sys1"), Md5(after.AddMinutes(1), "ann", "sys1") });
+        Assert.NotEqual(token, db.GetToken("session", "ann", "sys1"));
+        Assert.Matches("^[0-9a-f]{32}$", token);
     }
 
     [Theory]

@@ -31,7 +31,9 @@ public class JobTests
         Assert.False(db.IsUserNameDupicate("eve"));
         Assert.Equal(new[] { "ann Admin", "bob User" }, db.GetMUsers().Select(u => u.UserName + " " + u.LevelName));
         MUserEx ann = db.FindUserById(db.GetMUsers()[0].Id);
-        Assert.Equal(Convert.ToBase64String(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("pw|ann"))), ann.Password);
+        string[] stored = ann.Password.Split(':');
+        Assert.True(int.Parse(stored[0]) >= 100000);
+        Assert.Equal(stored[2], Convert.ToBase64String(new Rfc2898DeriveBytes("pw", Convert.FromBase64String(stored[1]), int.Parse(stored[0]), HashAlgorithmName.SHA256).GetBytes(32)));
         db.ChangeUserLevel(ann.Id, 2);
         Assert.Equal("User", db.FindUserById(ann.Id).LevelName);
         Assert.Equal(new[] { "Admin", "User" }, db.GetUserLevel().Select(l => l.Name));
@@ -46,6 +48,13 @@ public class JobTests
         MUser ann = db.Authenticate("ANN", "pw", "s1", "127.0.0.1");
         UserLogInSession session = db.UserLogInSessions.Single();
         Assert.Equal(new object[] { ann.Id, "s1", "127.0.0.1" }, new object[] { session.User_ID, session.Session_ID, session.LogIPAddress });
+
+        string oldHash = Convert.ToBase64String(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("old|cy")));
+        db.ExecuteCommand("INSERT INTO dbo.MUser (UserName, Password, Name, LastName, Display, C_Date, UserType) VALUES ('cy', {0}, 'Cy', '', 'Cy', {1}, 2)", oldHash, DateTime.Now);
+        Assert.Null(db.Authenticate("cy", "new", "s2", "127.0.0.1"));
+        MUser cy = db.Authenticate("cy", "old", "s3", "127.0.0.1");
+        Assert.NotEqual(oldHash, new FendaNoContext(db.Connection).MUsers.Single(m => m.Id == cy.Id).Password);
+        Assert.Equal(cy.Id, db.Authenticate("cy", "old", "s4", "127.0.0.1").Id);
     }
 
     [Fact]
