@@ -342,10 +342,9 @@ namespace FendaNo
         {
             try
             {
-                var passwordHash = password;
-                string PasswordSalt = passwordHash + "|" + username.ToLower();
-                byte[] passsalt = this.ComputeHash(PasswordSalt, "SHA256");
-                passwordHash = Convert.ToBase64String(passsalt);
+                string saltedPassword = password + "|" + username.ToLower();
+                byte[] hashSaltedPass = this.ComputeHash(saltedPassword, "SHA256");
+                string passwordHash = Convert.ToBase64String(hashSaltedPass);
                 MUser muser = MUsers.Where(m => m.UserName.ToLower() == username.ToLower()).AsEnumerable()
                     .Where(m => m.Password == passwordHash || this.IsPasswordHashOf(m.Password, password)).FirstOrDefault();
                 if (muser != null)
