@@ -523,30 +523,30 @@ namespace FendaNo
 
         public string GetToken(string sessionID, string username, string sysid)
         {
-            string conbinText;
+            string combinedText;
             System.DateTime timeNow = System.DateTime.Now;
-            conbinText = timeNow.ToString("yyyyMMdd")+"|" +
+            combinedText = timeNow.ToString("yyyyMMdd")+"|" +
                 timeNow.ToString("HHmmss") + "|" +
                 username + "|" +
                 sysid + "|" +
                 sessionID + "|" +
                 Convert.ToBase64String(RandomBytes(16));
-            var hashtxt = ComputeHash(conbinText, "MD5");
+            var hashtxt = ComputeHash(combinedText, "MD5");
             return BitConverter.ToString(hashtxt).Replace("-","").ToLower();
         }
         
         public string GetToken2(string sessionID, string username, string sysid)
         {
-            string conbinText;
+            string combinedText;
             System.DateTime timeNow = System.DateTime.Now;
             timeNow = timeNow.AddMinutes(1);
-            conbinText = timeNow.ToString("yyyyMMdd") + "|" +
+            combinedText = timeNow.ToString("yyyyMMdd") + "|" +
                 timeNow.ToString("HHmmss") + "|" +
                 username + "|" +
                 sysid + "|" +
                 sessionID + "|" +
                 Convert.ToBase64String(RandomBytes(16));
-            var hashtxt = ComputeHash(conbinText, "MD5");
+            var hashtxt = ComputeHash(combinedText, "MD5");
             return BitConverter.ToString(hashtxt).Replace("-", "").ToLower();
         }
 
